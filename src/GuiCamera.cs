@@ -47,6 +47,8 @@ public class GuiCamera : MonoBehaviour
 
         GUI.skin = guiSkin;
 
+        techButton = GUILayout.Toggle(techButton, "Technology");
+
         if (techButton)
         {
             rectWin = GUILayout.Window(0, rectWin, WinTechContent, "Technology List");

@@ -54,7 +54,7 @@ public class Kingdom
         foreach (Technology tech in Technology.Table)
         {
             // A technology qualifies at or below the given stage when it has no dependencies, or
-            // every dependency appears with a status ordered after Owned.
+            // every dependency appears with a status of at least Owned.
             if (tech.Stage <= stage)
             {
                 if (tech.Dependent.Length <= 0)
@@ -73,7 +73,7 @@ public class Kingdom
                         {
                             if (tc.pTech.Name == chk)
                             {
-                                if (tc.pStatus > Technology.TechStatus.Owned)
+                                if (tc.pStatus >= Technology.TechStatus.Owned)
                                 {
                                     count++;
                                 }
@@ -100,7 +100,7 @@ public class Kingdom
                 {
                     foreach (Kingdom.TechByCost tc in kt.plTech)
                     {
-                        if (tc.pTech == TechList[j])
+                        if (j >= 0 && tc.pTech == TechList[j])
                         {
                             if (tc.pStatus == Technology.TechStatus.Unknown)
                                 tc.pStatus = Technology.TechStatus.Known;
