@@ -83,6 +83,7 @@ using UnityEngine;
 				prevspeed = speed;
 				speed = 0f;
 				Color pcolor = renderer.material.color;
+				prevcolor = pcolor;
 				pcolor = new Color(Color.magenta.r, Color.magenta.g, Color.magenta.b, 0);
 				renderer.material.color = pcolor;
 			}
@@ -90,7 +91,7 @@ using UnityEngine;
 			{
 				speed = prevspeed;
 				toRun = true;
-				// Restores white rather than the colour found before pausing.
+				// Restores the colour found before pausing.
 				renderer.material.color = prevcolor;
 			}
 			GUILayer layer = Camera.main.GetComponent<GUILayer>();

@@ -84,8 +84,8 @@ static public class StatusOut
 
 					sw1.Write(p2.Orbit + "|");
 
-					sw1.Write("0x" + PlanetFlagB + "|");
-					sw1.Write("0x" + NativesFlagB + "\n");
+					sw1.Write("0b" + PlanetFlagB + "|");
+					sw1.Write("0b" + NativesFlagB + "\n");
 				}
 			}
 		}

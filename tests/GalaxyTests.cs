@@ -87,6 +87,8 @@ public class GalaxyTests
 		Assert.Equal(string.Format("({0}, {1}, {2})", star.Location.X, star.Location.Y, star.Location.Z), row[1]);
 		Assert.Equal(Distance(star.Location).ToString(), row[3]);
 		Assert.Equal(star.Planets[0].PlanetID, row[6]);
+		Assert.Equal("0b" + Convert.ToString((int)star.Planets[0].PlanetFlag, 2), row[14]);
+		Assert.Equal("0b" + Convert.ToString((int)star.Planets[0].NativesFlag, 2), row[15]);
 	}
 
 	[Fact]
