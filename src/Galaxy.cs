@@ -26,7 +26,7 @@ public class Galaxy
 
     public static int ScreenRes;
 
-    private int m_StarSystem;
+    private int m_NumOfStarSystem;
     private Point3D m_HomeStar;
 
     private List<StarSystem> m_Solars = new List<StarSystem>();
@@ -40,14 +40,14 @@ public class Galaxy
 		int size = PlayerGalaxySize;
 
 		// One system per 100 units of size: 6000 gives 60 systems.
-		this.m_StarSystem = PlayerGalaxySize / 100;
+		this.m_NumOfStarSystem = PlayerGalaxySize / 100;
 		this.m_HomeStar = Utility.GetRandomPoint3D(size, size, size);
     }
 
-    public int StarSystem
+    public int NumOfStarSystem
     {
-        get { return m_StarSystem; }
-        set { m_StarSystem = value; }
+        get { return m_NumOfStarSystem; }
+        set { m_NumOfStarSystem = value; }
     }
 
     public Point3D HomeStar
@@ -109,7 +109,7 @@ public class Galaxy
         int cnt = 0;
 
         double del = 0.0;
-        double bef = 0.0;
+        double delXY = 0.0;
 
         int size = Galaxy.PlayerGalaxySize;
 
@@ -123,7 +123,7 @@ public class Galaxy
 
             int dbx = 0, dby = 0, dbz = 0;
 
-            bool isfier = true;
+            bool isFar = true;
 
             Point3D oldpnt = Point3D.Zero;
 
@@ -135,7 +135,7 @@ public class Galaxy
                 {
                     this.m_Locations.Add(newpnt);
                     cnt++;
-                    isfier = false;
+                    isFar = false;
                     break;
                 }
 
@@ -143,24 +143,24 @@ public class Galaxy
                 dbx = Math.Abs(newpnt.X - oldpnt.X);
                 dby = Math.Abs(newpnt.Y - oldpnt.Y);
                 dbz = Math.Abs(newpnt.Z - oldpnt.Z);
-                bef = Math.Sqrt(Math.Pow(dbx, 2) + Math.Pow(dby, 2));
+                delXY = Math.Sqrt(Math.Pow(dbx, 2) + Math.Pow(dby, 2));
                 del = Math.Sqrt(Math.Pow(dbx, 2) + Math.Pow(dby, 2) + Math.Pow(dbz, 2));
 
                 // A point is kept only if it is at least 80 from every existing point in 3D and at
                 // least 50 in the X-Y plane. For example, a point 60 away along X alone is
                 // rejected.
-                if ((del < 80) || (bef < 50))
+                if ((del < 80) || (delXY < 50))
                 {
-                    isfier = false;
+                    isFar = false;
                     break;
                 }
 
                 i++;
 
-            } while (isfier && i < this.m_Locations.Count );
+            } while (isFar && i < this.m_Locations.Count );
 
 
-            if (isfier)
+            if (isFar)
             {
                 this.m_Locations.Add(newpnt);
                 // Locations stay ordered by distance from the origin, so the home indices below
@@ -176,7 +176,7 @@ public class Galaxy
         int idx;
         // With 60 systems and 6 kingdoms, step is 10 and homes take indices 5, 15, …, 55. This
         // needs Locations to hold more than step * (NumOfKingdom - 1) + step / 2 points.
-        int step = this.m_StarSystem / NumOfKingdom;
+        int step = this.m_NumOfStarSystem / NumOfKingdom;
         for( int i = 0; i < NumOfKingdom; i++)
         {
             idx = step * i + (step / 2);

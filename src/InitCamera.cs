@@ -44,7 +44,7 @@ public class InitCamera : MonoBehaviour
     {
         Galaxy galaxy = new Galaxy();
 
-        galaxy.InitializeStars(galaxy.StarSystem);
+        galaxy.InitializeStars(galaxy.NumOfStarSystem);
 
         StatusOut.SendPlanetsOut(galaxy.Solars);
 
@@ -152,20 +152,20 @@ public class InitCamera : MonoBehaviour
         {
             float speed = 0f;
 
-            int dem = 0;
+            int direction = 0;
 
             if (Input.GetKey("left"))
             {
-                dem = -1;
+                direction = -1;
             }
             else if (Input.GetKey("right"))
             {
-                dem = 1;
+                direction = 1;
             }
 
-            if (dem != 0)
+            if (direction != 0)
             {
-                PreviousNextStar(dem);
+                PreviousNextStar(direction);
             }
 
             // check if technology was opened
@@ -238,12 +238,12 @@ public class InitCamera : MonoBehaviour
     /// Stops the current system, starts the neighbour in the given direction, and re-enables follow
     /// so LateUpdate glides to its sun.
     /// </summary>
-    public void PreviousNextStar(int detect)
+    public void PreviousNextStar(int offset)
     {
 
         this.target = null;
 
-        StarSystem st = VisualMisc.FindNextStarSystem(galaxy, starsystem, detect);
+        StarSystem st = VisualMisc.FindNextStarSystem(galaxy, starsystem, offset);
 
         GameObject sun = st.Sunlight;
 

@@ -277,7 +277,7 @@ public class Planet
     /// </summary>
     public bool GeneratePlanet(int orbit, Point3D loc, bool isGiant, PlanetType pltype)
     {
-	 bool IsFateTimes = false;
+	 bool hasRiches = false;
 
 	 // Speed is a whole number from 6 to 12, stored as a double.
 	 m_Speed = Utility.RandomMinMax(6, 12);
@@ -381,32 +381,32 @@ public class Planet
 	 {
 	   m_PlanetState |= PlanetState.WithVirus;
 	 }
-	 // At most one riches flag is set; IsFateTimes stops later rolls once one hits, so the checks
+	 // At most one riches flag is set; hasRiches stops later rolls once one hits, so the checks
 	 // run artifact, metal, gem, gold, and each later chance only applies after the earlier ones
 	 // miss.
-	 if (!IsFateTimes && Utility.RandomDouble() < 0.01)
+	 if (!hasRiches && Utility.RandomDouble() < 0.01)
 	 {
 	   m_PlanetState |= PlanetState.WithArtifact;
 	   m_Richness = PlanetState.WithArtifact;
-	   IsFateTimes = true;
+	   hasRiches = true;
 	 }
-	 if (!IsFateTimes && Utility.RandomDouble() < 0.025)
+	 if (!hasRiches && Utility.RandomDouble() < 0.025)
 	 {
 	   m_PlanetState |= PlanetState.MetalRich;
 	   m_Richness = PlanetState.MetalRich;
-	   IsFateTimes = true;
+	   hasRiches = true;
 	 }
-	 if (!IsFateTimes && Utility.RandomDouble() < 0.1)
+	 if (!hasRiches && Utility.RandomDouble() < 0.1)
 	 {
 	   m_PlanetState |= PlanetState.GemRich;
 	   m_Richness = PlanetState.GemRich;
-	   IsFateTimes = true;
+	   hasRiches = true;
 	 }
-	 if (!IsFateTimes && Utility.RandomDouble() < 0.125)
+	 if (!hasRiches && Utility.RandomDouble() < 0.125)
 	 {
 	   m_PlanetState |= PlanetState.GoldRich;
 	   m_Richness = PlanetState.GoldRich;
-	   IsFateTimes = true;
+	   hasRiches = true;
 	 }
 	 // Natives are possible only for lifeforms above Low; Intel is set even when the native roll
 	 // adds no trait.

@@ -160,23 +160,23 @@ public class StarSystem
 	 int[] aOrbs;
 	 int i;
 	 int j;
-	 bool hasRoom;
+	 bool hasGiant;
 	
 	 if (m_Heat == SolarHeat.Red || m_Heat == SolarHeat.Purple)
 	 {
 	   m_NumOrbits = Utility.RandomMinMax(1, 2);
 	   // GetOrbits returns a five-slot array; only the first m_NumOrbits slots hold orbits.
 	   aOrbs = GetOrbits((int)Planet.PlanetNaming.V, m_NumOrbits);
-	   hasRoom = Utility.RandomBool();
+	   hasGiant = Utility.RandomBool();
 	   i = 0;
-	   if (hasRoom)
+	   if (hasGiant)
 	   {
 		CreateStarPlanets(aOrbs[0], true /*IsGas*/, Planet.PlanetType.Extreme);
 		i = 1;
 	   }
 	   // Either the gas giant fills the single orbit, or the rocky planets take the remaining
 	   // orbits starting at index 1.
-	   if (!hasRoom || m_NumOrbits > 1)
+	   if (!hasGiant || m_NumOrbits > 1)
 	   {
 		CreateStarPlanets(i, aOrbs, m_NumOrbits, false /*NoGas*/, Planet.PlanetType.Extreme);
 	   }
@@ -186,13 +186,13 @@ public class StarSystem
 	 {
 	   m_NumOrbits = Utility.RandomMinMax(1, 3);
 	   aOrbs = GetOrbits((int)Planet.PlanetNaming.V, m_NumOrbits);
-	   hasRoom = false;
+	   hasGiant = false;
 	   if (Utility.RandomDouble() < 0.25)
 	   {
 		CreateStarPlanets(aOrbs[0], true, Planet.PlanetType.Extreme);
-		hasRoom = true;
+		hasGiant = true;
 	   }
-	   if (hasRoom)
+	   if (hasGiant)
 		i = 1;
 	   else
 		i = 0;

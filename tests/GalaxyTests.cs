@@ -11,7 +11,7 @@ public class GalaxyTests
 	static Galaxy Build()
 	{
 		Galaxy galaxy = new Galaxy();
-		galaxy.InitializeStars(galaxy.StarSystem);
+		galaxy.InitializeStars(galaxy.NumOfStarSystem);
 		return galaxy;
 	}
 
