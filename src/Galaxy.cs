@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class Galaxy
 {
-	public enum Civilization : int  { Primitive = (int)1, Average, Modern, Advanced, FarBeyond }
+	public enum Civilization : int  { Primitive = 1, Average, Modern, Advanced, FarBeyond }
 
     public enum Race : int { None = 0, Human = 1, Elf, Gnome, Dwarf, Orc, Halfling, Pixie, DarkElf }
 

@@ -58,8 +58,7 @@ public class InitCamera : MonoBehaviour
 
         this.galaxy = galaxy;
 
-        System.Collections.Generic.List<GameObject> lstSolar = new System.Collections.Generic.List<GameObject>();
-        lstSolar = VisualMisc.VisualImplStars(galaxy.Solars);
+        System.Collections.Generic.List<GameObject> lstSolar = VisualMisc.VisualImplStars(galaxy.Solars);
         if (lstSolar == null || lstSolar.Count == 0)
         {
             Debug.Log("Failed to initialize visual planets!");

@@ -63,11 +63,10 @@ public class Kingdom
                     continue;
                 }
 
-                List<Kingdom.KingdomTech> kList = m_Tech;
                 int count = 0;
                 foreach (Technology.TechName chk in tech.Dependent)
                 {
-                    foreach (Kingdom.KingdomTech kt in kList)
+                    foreach (Kingdom.KingdomTech kt in m_Tech)
                     {
                         foreach (Kingdom.TechByCost tc in kt.plTech)
                         {
@@ -89,14 +88,13 @@ public class Kingdom
 
         }
 
-        List<Kingdom.KingdomTech> kkList = m_Tech;
         if (TechList.Count > 0)
         {
             // Qualifying technologies already listed go from Unknown to Known and leave TechList.
             // Stepping j back keeps the index on the next element.
             for (int j = 0; j < TechList.Count; j++)
             {
-                foreach (Kingdom.KingdomTech kt in kkList)
+                foreach (Kingdom.KingdomTech kt in m_Tech)
                 {
                     foreach (Kingdom.TechByCost tc in kt.plTech)
                     {

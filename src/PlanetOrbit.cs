@@ -82,10 +82,8 @@ using UnityEngine;
 				// Stored so resuming restores the orbit speed zeroed here.
 				prevspeed = speed;
 				speed = 0f;
-				Color pcolor = renderer.material.color;
-				prevcolor = pcolor;
-				pcolor = new Color(Color.magenta.r, Color.magenta.g, Color.magenta.b, 0);
-				renderer.material.color = pcolor;
+				prevcolor = renderer.material.color;
+				renderer.material.color = new Color(Color.magenta.r, Color.magenta.g, Color.magenta.b, 0);
 			}
 			else
 			{

@@ -181,7 +181,7 @@ public class VisualMisc : MonoBehaviour
 					
 					// Random start angle around the star, since GetOrbitVector always places
 					// planets on the +X side.
-					go2.transform.RotateAround(vect, Vector3.up, (float)Utility.Random(359));
+					go2.transform.RotateAround(vect, Vector3.up, Utility.Random(359));
 				}
 			
 				glist.Add(go);
@@ -220,7 +220,7 @@ public class VisualMisc : MonoBehaviour
 			foreach (Planet planet in star.Planets)
 			{
 				po2 = planet.Star.GetComponent<PlanetOrbit>();
-				planet.RunOrbit = flag ? true : false;
+				planet.RunOrbit = flag;
 				po2.speed = (float)planet.Speed;
 				po2.toRun = planet.RunOrbit;
 
@@ -251,7 +251,6 @@ public class VisualMisc : MonoBehaviour
 		{
 			int i = 0;
 			int n = 0;
-			StarSystem ss = star;
 			foreach (StarSystem solar in galaxy.Solars)
 			{			
 				if(solar.Location == star.Location)
@@ -275,6 +274,6 @@ public class VisualMisc : MonoBehaviour
 			}
 			// If the star is not found, n stays 0 and the first star is returned.
 			if(n >= 0 && n < galaxy.Solars.Count) return galaxy.Solars[n];
-			return ss;
+			return star;
 		}
 	}
