@@ -18,7 +18,7 @@ public class Galaxy
 
     public static GameLevel PlayerGameLevel;
 
-	public static int PlayerGalaxySize = 6000;
+	public static int PlayerGalaxySize = (int)GalaxySize.Huge;
 
 	public static int StarSerial;
 
